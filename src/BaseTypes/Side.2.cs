@@ -1,4 +1,4 @@
-namespace Belmerex.BaseTypes
+namespace BaseTypes
 {
     /* 
      * ONLY USE IF YOU NEED/SUPPORT MORE THEN 2 SIDES 
