@@ -231,9 +231,9 @@ namespace Belmerex.BaseTypes
 
         private static string TrimEllipsis(string value, int MaxCharCount)
         {
-            // With a maximum of 50 the text is cut to 47 characters and ends in "...", giving 50
-            // in total.
-            if (value.Length > MaxCharCount - "...".Length)
+            // Text longer than the maximum of 50 is cut to 47 characters and ends in "...", giving
+            // 50 in total.
+            if (value.Length > MaxCharCount)
             {
                 return value.Remove(MaxCharCount - "...".Length) + "...";
             }
