@@ -59,12 +59,12 @@ namespace Belmerex.BaseTypes
         }
         
         /// <summary>
-        /// Needed to deserialize; the attribute code is neither written nor restored, so it comes
-        /// back as zero.
+        /// Needed to deserialize; restores the attribute code written by GetObjectData.
         /// </summary>
         protected LogicalLayoutException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.attributeCode = info.GetInt32("AttributeCode");
         }
     
         /// <summary>
@@ -75,6 +75,7 @@ namespace Belmerex.BaseTypes
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
+            info.AddValue("AttributeCode", this.attributeCode);
         }
     }
 }

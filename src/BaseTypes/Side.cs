@@ -1,6 +1,7 @@
 namespace Belmerex.BaseTypes
 {
 	using System;
+	using System.ComponentModel;
 	using System.ComponentModel.Design.Serialization;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Globalization;
@@ -25,6 +26,7 @@ namespace Belmerex.BaseTypes
 	/// new Side() is forbidden to be used.  Only the public static methods 
 	/// Left, Right, Both are allowed.
 	/// </summary>
+	[TypeConverter(typeof(SideConverter))]
 	public class Side : BaseSide, IXmlSerializable
 	{
 		/// <summary>
@@ -201,7 +203,7 @@ namespace Belmerex.BaseTypes
 			}
 			// Parsing is case-sensitive and throws for text that is not a member name. It mutates
 			// this instance, which must not be one of the shared static sides.
-			InternalSide = (EnumSide)Enum.Parse(InternalSide.GetType(), reader.ReadString());
+			InternalSide = (EnumSide)Enum.Parse(InternalSide.GetType(), reader.ReadElementString());
 		}
 
 		public void WriteXml(XmlWriter writer)

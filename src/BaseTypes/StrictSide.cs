@@ -212,7 +212,7 @@ namespace Belmerex.BaseTypes
             // The element text must be an EnumSide name as written by WriteXml; a name that is not
             // in the enum throws from Enum.Parse. Reading changes this instance, so it must not be
             // run on the shared Left or Right objects.
-            InternalSide = (EnumSide)Enum.Parse(InternalSide.GetType(), reader.ReadString());
+            InternalSide = (EnumSide)Enum.Parse(InternalSide.GetType(), reader.ReadElementString());
         }
 
         public void WriteXml(XmlWriter writer)
