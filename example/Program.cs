@@ -26,7 +26,7 @@ namespace Belmerex.Example
             }
 
             Console.WriteLine("Side Both holds: {0}", string.Join(", ", Side.Both.StrictSides.Cast<object>()));
-            var update = typeof(Program).Assembly.GetCustomAttribute<global::BaseTypes.AssemblyUpdateVersionAttribute>();
+            global::BaseTypes.AssemblyUpdateVersionAttribute update = typeof(Program).Assembly.GetCustomAttribute<global::BaseTypes.AssemblyUpdateVersionAttribute>();
             Console.WriteLine("Version {0} ({1}), update {2}", ProductionVersion.Version, ProductionVersion.Corresponding, update.UpdateVersion);
             Console.WriteLine("Lego2 error {0} in layer {1}", ErrorTypeCode.WrongSide, LayerCode.L2P);
         }
