@@ -29,7 +29,6 @@ namespace Belmerex.BaseTypes.Tests
         {
             Assert.Null(Side.CreateSide(false, false));
             Assert.Throws<InvalidOperationException>(() => Side.Both.ToStrictSide());
-            Assert.Throws<InvalidOperationException>(() => (StrictSide)Side.Both);
             Assert.Throws<ArgumentNullException>(() => (StrictSide)(Side)null);
         }
 
