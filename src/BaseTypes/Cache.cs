@@ -23,13 +23,16 @@ namespace Belmerex.BaseTypes
             Item item;
             // A missing key yields default(Item), which cannot be told apart from a stored default
             // value.
-            this.items.TryGetValue(key, out item);
+            lock (this.items)
+            {
+                this.items.TryGetValue(key, out item);
+            }
             return item;
         }
 
         public void AddToCache(Key key, Item item)
         {
-            // Only adding takes the lock; lookups, Clear and enumeration do not.
+            // Adding, lookups and Clear take the lock; enumeration does not.
             lock (this.items)
             {
                 if (this.enabled && !this.items.ContainsKey(key))
@@ -49,7 +52,10 @@ namespace Belmerex.BaseTypes
 
         public void Clear()
         {
-            items.Clear();
+            lock (this.items)
+            {
+                items.Clear();
+            }
         }
 
         public int Count

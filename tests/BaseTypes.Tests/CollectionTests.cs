@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Belmerex.BaseTypes.Tests
@@ -9,6 +11,7 @@ namespace Belmerex.BaseTypes.Tests
         private class Key : ICacheKey
         {
             public int Number;
+            public Action BeforeClone;
 
             public Key(int number)
             {
@@ -17,6 +20,7 @@ namespace Belmerex.BaseTypes.Tests
 
             public object Clone()
             {
+                this.BeforeClone?.Invoke();
                 return new Key(this.Number);
             }
 
@@ -66,6 +70,32 @@ namespace Belmerex.BaseTypes.Tests
             cache.AddToCache(new Key(51), 51);
             Assert.Equal(1, cache.Count);
             Assert.Equal(51, cache.LookupInCache(new Key(51)));
+        }
+
+        private static T WhileAdding<T>(Cache<Key, string> cache, int number, Func<T> during)
+        {
+            using (ManualResetEventSlim cloning = new ManualResetEventSlim(), release = new ManualResetEventSlim())
+            {
+                Key key = new Key(number);
+                key.BeforeClone = () => { cloning.Set(); release.Wait(); };
+                Task add = Task.Factory.StartNew(() => cache.AddToCache(key, "added"), TaskCreationOptions.LongRunning);
+                cloning.Wait();
+                Task<T> other = Task.Factory.StartNew(during, TaskCreationOptions.LongRunning);
+                other.Wait(200);
+                release.Set();
+                add.Wait();
+                return other.Result;
+            }
+        }
+
+        [Fact]
+        public void CacheLookupAndClearWaitForAnAddInProgress()
+        {
+            Cache<Key, string> cache = new Cache<Key, string>();
+
+            Assert.Equal("added", WhileAdding(cache, 1, () => cache.LookupInCache(new Key(1))));
+            WhileAdding(cache, 2, () => { cache.Clear(); return 0; });
+            Assert.Equal(0, cache.Count);
         }
 
         [Fact]
