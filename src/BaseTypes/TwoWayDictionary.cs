@@ -113,10 +113,18 @@ namespace Belmerex.BaseTypes
         /// <param name="value"></param>
         public void Add(TKey key, TValue value)
         {
-            // If the forward add works but the reverse add throws because the value already
-            // exists, the pair stays in the forward map only and the two maps no longer match.
+            // If the reverse add throws because the value already exists, the forward add is
+            // undone so that the two maps still match.
             this.dictionaryKeyValue.Add(key, value);
-            this.dictionaryValueKey.Add(value, key);
+            try
+            {
+                this.dictionaryValueKey.Add(value, key);
+            }
+            catch
+            {
+                this.dictionaryKeyValue.Remove(key);
+                throw;
+            }
         }
 
         /// <summary>

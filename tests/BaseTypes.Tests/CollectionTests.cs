@@ -130,6 +130,9 @@ namespace Belmerex.BaseTypes.Tests
             Assert.True(names.TryGetKey("VENSTRE", out string key));
             Assert.Equal("Left", key);
             Assert.Throws<ArgumentException>(() => names.Add("left", "x"));
+            Assert.Throws<ArgumentException>(() => names.Add("Right", "VENSTRE"));
+            Assert.False(names.ContainsKey("Right"));
+            Assert.Equal(names.Keys.Count, names.Count);
         }
     }
 }
