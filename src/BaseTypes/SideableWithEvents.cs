@@ -40,12 +40,12 @@ namespace Belmerex.BaseTypes
 
 		protected void OnReferenceChanged(StrictSide side)
 		{
-			if (this.referenceChanged != null)
+			// The args carry the value already stored. The delegate is copied to a local first, so
+			// a concurrent unsubscribe between the null check and the call cannot leave it null.
+			EventHandler<SidableChangedEventArgs<T>> handler = this.referenceChanged;
+			if (handler != null)
 			{
-				// The args carry the value already stored. Without copying the delegate to a local
-				// first, a concurrent unsubscribe between the null check and the call could leave
-				// it null.
-				this.referenceChanged(this, new SidableChangedEventArgs<T>(side, side == StrictSide.Right ? this.Right : this.Left));
+				handler(this, new SidableChangedEventArgs<T>(side, side == StrictSide.Right ? this.Right : this.Left));
 			}
 		}
 
