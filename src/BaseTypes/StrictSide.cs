@@ -151,14 +151,9 @@ namespace Belmerex.BaseTypes
         /// <returns>Returned converted side</returns>
         public static implicit operator Side(StrictSide side)
         {
-            // The casts to BaseSide make this a plain null check and keep it from calling an
-            // overloaded equality operator.
-            if ((BaseSide)side == (BaseSide)null)
+            if (side == null)
             {
-                CultureInfo lCulture = CultureInfo.CurrentCulture;
-                string lFormatErrorMesssage = "Parameter {0} is a null reference";
-                object[] lFormatErrorArgs = new object[] { typeof(StrictSide).ToString() };
-                throw new ArgumentNullException(string.Format(lCulture, lFormatErrorMesssage, lFormatErrorArgs));
+                throw new ArgumentNullException(string.Format(CultureInfo.CurrentCulture, "Parameter {0} is a null reference", typeof(StrictSide).ToString()));
             }
 
             // Converting to Side never gives Both or Mono, only Left (0) or Right (1).
@@ -204,10 +199,7 @@ namespace Belmerex.BaseTypes
         {
             if (reader == null)
             {
-                CultureInfo lCulture = CultureInfo.CurrentCulture;
-                string lFormatErrorMesssage = "Parameter {0} is a null reference";
-                object[] lFormatErrorArgs = { typeof(XmlReader).ToString() };
-                throw new ArgumentNullException(string.Format(lCulture, lFormatErrorMesssage, lFormatErrorArgs));
+                throw new ArgumentNullException(string.Format(CultureInfo.CurrentCulture, "Parameter {0} is a null reference", typeof(XmlReader).ToString()));
             }
             // The element text must be an EnumSide name as written by WriteXml; a name that is not
             // in the enum throws from Enum.Parse. Reading changes this instance, so it must not be
@@ -219,10 +211,7 @@ namespace Belmerex.BaseTypes
         {
             if (writer == null)
             {
-                CultureInfo lCulture = CultureInfo.CurrentCulture;
-                string lFormatErrorMesssage = "Parameter {0} is a null reference";
-                object[] lFormatErrorArgs = { typeof(XmlWriter).ToString() };
-                throw new ArgumentNullException(string.Format(lCulture, lFormatErrorMesssage, lFormatErrorArgs));
+                throw new ArgumentNullException(string.Format(CultureInfo.CurrentCulture, "Parameter {0} is a null reference", typeof(XmlWriter).ToString()));
             }
             // Writes only the enum name, for example "Right", as element text, which is the form
             // ReadXml expects.
