@@ -35,11 +35,9 @@ namespace Belmerex.BaseTypes
 				{
 					MethodInfo mi = typeof(Side).GetMethod("CreateSide");
 					
-					object[] args;
-					
 					// Since Both contains every side, these flags come out as true,true for Both
 					// and true,false for Left.
-					args = new object[]{(sideValue.Contains(Side.Left) || sideValue.Contains(Side.Both)),
+					object[] args = new object[]{(sideValue.Contains(Side.Left) || sideValue.Contains(Side.Both)),
 						(sideValue.Contains(Side.Right) || sideValue.Contains(Side.Both))};
 					
 					return new InstanceDescriptor(mi, args); 

@@ -245,10 +245,10 @@ namespace Belmerex.BaseTypes
 
         public override string ToString()
         {
-            string str1 = this.HasLeft ? Sideable<T>.TrimEllipsis(this.Left.ToString(), 50) : "null";
-            string str2 = this.HasRight ? Sideable<T>.TrimEllipsis(this.Right.ToString(), 50) : "null";
+            string leftText = this.HasLeft ? Sideable<T>.TrimEllipsis(this.Left.ToString(), 50) : "null";
+            string rightText = this.HasRight ? Sideable<T>.TrimEllipsis(this.Right.ToString(), 50) : "null";
 
-            return String.Format("{0}: {1}  |  {2}: {3}", StrictSide.Left.ToString(), str1, StrictSide.Right.ToString(), str2);
+            return String.Format("{0}: {1}  |  {2}: {3}", StrictSide.Left.ToString(), leftText, StrictSide.Right.ToString(), rightText);
         }
 
         public IEnumerable StrictSides

@@ -157,11 +157,11 @@ namespace Belmerex.BaseTypes
 
             // The value is looked up and removed from the reverse map first, because once the key
             // is gone it can no longer be found.
-            Boolean b1 = this.dictionaryValueKey.Remove(this.dictionaryKeyValue[key]);
-            Boolean b2 = this.dictionaryKeyValue.Remove(key);
+            Boolean valueRemoved = this.dictionaryValueKey.Remove(this.dictionaryKeyValue[key]);
+            Boolean keyRemoved = this.dictionaryKeyValue.Remove(key);
 
             //Return true only if both result are true
-            return b1 && b2;
+            return valueRemoved && keyRemoved;
         }
 
         /// <summary>
