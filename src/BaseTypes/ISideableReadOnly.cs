@@ -76,7 +76,7 @@ namespace Belmerex.BaseTypes
         T GetAny();
 
         /// <summary>
-        /// Likely mirrors StrictSide.Sides and SidesReverse, Left first and Right first in turn.
+        /// The sides that hold a value, Left first and Right first in turn.
         /// </summary>
         IEnumerable StrictSides { get; }
         IEnumerable StrictSidesReverse { get; }

@@ -124,13 +124,11 @@ namespace Belmerex.BaseTypes
         }
 
         /// <summary>
-        /// Creates the opposite StrictSide
+        /// Gets the opposite StrictSide, one of the shared instances
         /// </summary>
         /// <returns>Returns opposite StrictSide</returns>
         public StrictSide Flip()
         {
-            // Returns the shared opposite instance rather than a new object, even though the
-            // summary says it creates one.
             switch (InternalSide)
             {
                 case EnumSide.Left:
